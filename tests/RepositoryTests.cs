@@ -13,7 +13,8 @@ namespace SecureWEBAPI.Tests
             _Context.Database.OpenConnection();
             _Context.Database.EnsureCreated();
             _Context.AddRange(new ClientRegistration { Token = "t1", UniqueID = "c1", EncryKey = "k1", IVKey = "iv1" },
-                new ClientRegistration { Token = "t2", UniqueID = "c2", EncryKey = "k2", IVKey = "iv2" });
+                new ClientRegistration { Token = "t2", UniqueID = "c2", EncryKey = "k2", IVKey = "iv2" },
+                new AccountDetail { AccountNo = "a1" }, new AccountDetail { AccountNo = "a2" });
             _Context.SaveChanges();
             return _Context;
         }
@@ -29,6 +30,15 @@ namespace SecureWEBAPI.Tests
             Assert.Equal("k2", _KeysValues.EncryKey);
             Assert.Equal("iv2", _KeysValues.IVKey);
             Assert.Null(_Repository.GetEncryptionDecryptionKeys("c3"));
+        }
+
+        [Fact]
+        public void ListsAndFindsAccounts()
+        {
+            var _Repository = new AccountRepository(NewContext());
+            Assert.Equal(2, _Repository.ListAccountDetail().Count);
+            Assert.Equal("a2", _Repository.AccountDetailsByAccountNo("a2").AccountNo);
+            Assert.Null(_Repository.AccountDetailsByAccountNo("a3"));
         }
     }
 }
