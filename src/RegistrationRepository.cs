@@ -16,12 +16,10 @@ namespace SecureWEBAPI.Repository
         }
         public ClientRegistration ValidateToken(string Token)
         {
-            ClientRegistration _ClientRegistration = new ClientRegistration();
             var _TokenResult = _AccountDBEntities.ClientRegistrations.Where(dt => dt.Token == Token);
             if(_TokenResult == null)
             {
-                _ClientRegistration = null;
-                return _ClientRegistration;
+                return null;
             }
             // Returns the first client whose token matches, or null when none does.
             return _TokenResult.FirstOrDefault();
